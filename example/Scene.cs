@@ -16,6 +16,7 @@ public static class Scene
         Set(board, "Roatation", args.Length > 0 ? float.Parse(args[0]) : 0f);
         Call(board, "Awake");
         Call(board, "Start");
+        Call(board, "Start"); // the second client's Board asks too
         foreach (GameObject obj in InstanceFinder.ServerManager.Spawned)
         {
             Tile tile = obj.GetComponent<Tile>();

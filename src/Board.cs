@@ -21,6 +21,7 @@ public class Board : NetworkBehaviour
     [SerializeField] private Vector3 input; 
     [SerializeField] private float Roatation =0;
     List<List<int>> defaultTypes;
+    bool generated;
     void Start()
     {
         GenerateBoard();
@@ -64,6 +65,9 @@ public class Board : NetworkBehaviour
     void GenerateServer()
     {
         Debug.Log("GEN 2");
+        // Each client asks; build once.
+        if (generated) return;
+        generated = true;
         GenerateObserver();
     }
     

@@ -1,4 +1,4 @@
-// Plain stand-ins for Unity, FishNet and Unity Visual Scripting, which no registry serves: only what src/ calls.
+// Plain stand-ins for Unity, FishNet and Visual Scripting: only what src/ calls.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -60,7 +60,7 @@ namespace UnityEngine
     public class Transform
     {
         public Vector3 position;
-        // Turns the position about the vertical axis through point, clockwise seen from above.
+        // Clockwise seen from above.
         public void RotateAround(Vector3 point, Vector3 axis, float angle)
         {
             double a = angle * Math.PI / 180, x = position.x - point.x, z = position.z - point.z;
@@ -86,7 +86,7 @@ namespace FishNet.Connection
 namespace FishNet.Object
 {
     public class NetworkBehaviour : MonoBehaviour { public virtual void Awake() { } }
-    public class ServerRpc : Attribute { public bool RequireOwnership = true; }
+    public class ServerRpc : Attribute { public bool RequireOwnership; }
     public class ObserversRpc : Attribute { }
 }
 

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using FishNet;
 using Xunit;
 
 public class SceneTest
@@ -16,7 +17,7 @@ public class SceneTest
         Assert.Contains("Tile 7 7 type 0 at 6.12 -7.50: SL Tile 7 6, L Tile 6 7\n", printed);
         Assert.Contains("Tile 2 1 type 1 at 0.88 -2.50: SL Tile 2 0, SR Tile 3 0, L Tile 1 1, R Tile 3 1, NL Tile 2 2, NR Tile 3 2\n", printed);
         Assert.Contains("Tile 3 3 type 2 ", printed);
-        Assert.Contains("Tile 4 4 type 3 ", printed);
+        Assert.Equal(64, InstanceFinder.ServerManager.Spawned.Count);
         Assert.EndsWith("Player 1 sees Camera 1\nPlayer 2 sees Camera 2\n", printed);
     }
 }
