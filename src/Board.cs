@@ -79,7 +79,7 @@ public class Board : NetworkBehaviour
         Vector3 offset = transform.position + input;
         Vector3 position = input;
 
-        List<Tile> tiles = new List<Tile>();
+        List<Tile> lastRow = new List<Tile>();
 
 
         for (int z = 0; z < 8; z++)
@@ -87,7 +87,7 @@ public class Board : NetworkBehaviour
             float rowOffset = 0.875f;
 
 
-            List<Tile> previous = new List<Tile>();
+            List<Tile> row = new List<Tile>();
 
             for (int x = 0; x < 8; x++)
             {
@@ -102,7 +102,7 @@ public class Board : NetworkBehaviour
                 tile.name = $"Tile {x} {z}";
 
 
-                previous.Add(tile);
+                row.Add(tile);
 
                 if (z > 0)
                 {
@@ -113,25 +113,25 @@ public class Board : NetworkBehaviour
                     // would fall outside the previous row.
                     if (num == 0 || x > 0)
                     {
-                        tile.SetAdjacency("SL", tiles[num + x], true);
+                        tile.SetAdjacency("SL", lastRow[num + x], true);
                     }
                     if (num == -1 || x < 7)
                     {
-                        tile.SetAdjacency("SR", tiles[num + 1 + x], true);
+                        tile.SetAdjacency("SR", lastRow[num + 1 + x], true);
                     }
                 }
 
                 if (x > 0)
                 {
-                    tile.SetAdjacency("L", previous[x - 1], true);
+                    tile.SetAdjacency("L", row[x - 1], true);
 
                 }
 
                 tile.SetType(CheckType(z, x));
             }
-            // Tiles then holds only the row just built, which the next row links to.
-            tiles.Clear();
-            tiles.AddRange(previous);
+            // lastRow then holds only the row just built, which the next row links to.
+            lastRow.Clear();
+            lastRow.AddRange(row);
         }
     }
 }
