@@ -106,18 +106,18 @@ public class Board : NetworkBehaviour
 
                 if (z > 0)
                 {
-                    // For odd rows num is 0, for even rows -1, so the previous row index is x or
+                    // For odd rows shift is 0, for even rows -1, so the previous row index is x or
                     // x-1 for SL and x+1 or x for SR, following the half-tile stagger.
-                    int num = (z % 2) - 1;
+                    int shift = (z % 2) - 1;
                     // Even rows skip SL at x 0 and odd rows skip SR at x 7, since those neighbours
                     // would fall outside the previous row.
-                    if (num == 0 || x > 0)
+                    if (shift == 0 || x > 0)
                     {
-                        tile.SetAdjacency("SL", lastRow[num + x], true);
+                        tile.SetAdjacency("SL", lastRow[shift + x], true);
                     }
-                    if (num == -1 || x < 7)
+                    if (shift == -1 || x < 7)
                     {
-                        tile.SetAdjacency("SR", lastRow[num + 1 + x], true);
+                        tile.SetAdjacency("SR", lastRow[shift + 1 + x], true);
                     }
                 }
 
